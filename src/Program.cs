@@ -13,6 +13,7 @@ namespace PHotKeySwitch
         {
             RegistryAccess.checkKeySetExist();
             Application.AddMessageFilter(new WinMsg());
+            Application.Run(new MainForm(new PowerManager()));
         }
     }
 }
