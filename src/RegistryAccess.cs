@@ -29,23 +29,23 @@ namespace PHotKeySwitch
 
         public static string getMSKey(string keyname)
         {
-            RegistryKey myKey = Registry.CurrentUser.OpenSubKey(keypath);
-            if (myKey != null)
-            {
-                try
+            using (RegistryKey myKey = Registry.CurrentUser.OpenSubKey(keypath))
+                if (myKey != null)
                 {
-                    // A missing value makes GetValue return null, and ToString then throws, so
-                    // absent values come back as an empty string.
-                    return myKey.GetValue(keyname).ToString();
-                }
-                catch (Exception)
+                    try
+                    {
+                        // A missing value makes GetValue return null, and ToString then throws, so
+                        // absent values come back as an empty string.
+                        return myKey.GetValue(keyname).ToString();
+                    }
+                    catch (Exception)
+                    {
+                        return "";
+                    }
+                } else
                 {
                     return "";
                 }
-            } else
-            {
-                return "";
-            }
         }
 
         public static bool setMSKey(string keyname, string keyvalue)
@@ -54,8 +54,8 @@ namespace PHotKeySwitch
             {
                 // CreateSubKey opens the key if it exists and creates it otherwise, so writing
                 // works even before checkKeySetExist has run.
-                RegistryKey myKey = Registry.CurrentUser.CreateSubKey(keypath);
-                myKey.SetValue(keyname, keyvalue);
+                using (RegistryKey myKey = Registry.CurrentUser.CreateSubKey(keypath))
+                    myKey.SetValue(keyname, keyvalue);
                 return true;
             }
             catch (Exception)
@@ -68,9 +68,9 @@ namespace PHotKeySwitch
         {
             try
             {
-                RegistryKey myKey = Registry.CurrentUser.CreateSubKey(keypath);
-                // Stored as a DWORD, unlike setMSKey which always stores strings.
-                myKey.SetValue(keyname, keyvalue, RegistryValueKind.DWord);
+                using (RegistryKey myKey = Registry.CurrentUser.CreateSubKey(keypath))
+                    // Stored as a DWORD, unlike setMSKey which always stores strings.
+                    myKey.SetValue(keyname, keyvalue, RegistryValueKind.DWord);
                 return true;
             }
             catch (Exception)
